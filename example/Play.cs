@@ -1,0 +1,13 @@
+#:project ../src/Lamp.csproj
+using UnityEngine;
+
+var lamp = new Lamp { flicker = args.Contains("flicker") };
+lamp.light.intensity = float.Parse(args[0]);
+Time.deltaTime = float.Parse(args[1]);
+lamp.SendMessage("Start");
+lamp.light.enabled = true;
+if (args.Contains("red")) lamp.StartRedLight();
+for (int frame = 0; frame < int.Parse(args[2]); frame++) {
+    lamp.SendMessage("Update");
+    Console.WriteLine($"{lamp.light.intensity} {lamp.light.color}");
+}
