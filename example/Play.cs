@@ -7,7 +7,7 @@ Time.deltaTime = float.Parse(args[1]);
 lamp.SendMessage("Start");
 lamp.light.enabled = true;
 if (args.Contains("red")) lamp.StartRedLight();
-for (int frame = 0; frame < int.Parse(args[2]); frame++) {
+for (int framesLeft = int.Parse(args[2]); framesLeft > 0; framesLeft--) {
     lamp.SendMessage("Update");
     Console.WriteLine($"{lamp.light.intensity} {lamp.light.color}");
 }
