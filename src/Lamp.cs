@@ -42,7 +42,7 @@ public class Lamp : MonoBehaviour {
             smoothing[smoothing.Length - 1] = Random.value;
             smoothingTotal += smoothing[smoothing.Length - 1];
             // While flicker is on, this replaces the fade-in result every frame.
-            light.intensity = smoothingTotal / (float)smoothing.Length;
+            light.intensity = smoothingTotal / smoothing.Length;
         }
     }
     public void StartRedLight()
